@@ -37,6 +37,7 @@ public class Tests
         manager.AddNotification(first);
         manager.AddNotification(second);
         manager.ShowNotifications();
+        manager.ShowNotifications();
         Assert.NotNull(first.Done);
         Assert.Null(second.Done);
         Assert.True(manager.IsShowingNotifications);

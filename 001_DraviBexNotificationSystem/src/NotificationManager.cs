@@ -27,7 +27,7 @@ namespace DraviBex.NotificationSystem
             Queue.AddNotification(notification);
         }
         public virtual void ShowNotifications() {
-            ShowNotificationsInternal();
+            if(!IsShowingNotifications) ShowNotificationsInternal();
         }
         private void ShowNotificationsInternal()
         {
